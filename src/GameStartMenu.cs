@@ -48,7 +48,7 @@ public class GameStartMenu : MonoBehaviour {
         // Input polling and the item panel refresh only run while the start-select screen owns
         // input; in other states (such as the erCi confirm dialog) this menu ignores keys and
         // clicks.
-        if (GameUIManager._instance.gameType == GameUIManager.GameType.StartSelect)
+        if (GameUIManager._instance.gameType == GameUIManager.GameType.start)
         {
             Click();
             ShowDaoJuMes();

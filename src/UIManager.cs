@@ -7,7 +7,7 @@ using System;
 /// Central menu controller: other scripts reach it through the static _instance, which is set in
 /// Awake, so it exists only once this object has woken.
 /// </summary>
-public class UIManager : MonoBehaviour {
+public partial class UIManager : MonoBehaviour {
     //  单例模式
     public static UIManager _instance;
 

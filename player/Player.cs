@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace GamePlayer
+{
+    /// <summary>
+    /// Does the Unity player's part: builds the scenes, runs frames at a fixed step, turns commands
+    /// into key presses, and prints what changed on screen after each command.
+    /// </summary>
+    public class Player
+    {
+        public const string Commands = "up, down, left, right, enter, esc, delete, wait SECONDS, quit";
+        public const float FrameTime = 1f / 30f;
+
+        private static readonly Dictionary<string, KeyCode> keys = new Dictionary<string, KeyCode>
+        {
+            { "up", KeyCode.UpArrow }, { "down", KeyCode.DownArrow }, { "left", KeyCode.LeftArrow },
+            { "right", KeyCode.RightArrow }, { "enter", KeyCode.Return }, { "esc", KeyCode.Escape },
+            { "delete", KeyCode.Delete },
+        };
+
+        private static Player current;
+        private readonly TextWriter output;
+        private readonly Dictionary<string, string> screen = new Dictionary<string, string>();
+        private readonly HashSet<GameObject> toggled = new HashSet<GameObject>();
+        private string sceneName;
+
+        public bool HasQuit { get; private set; }
+
+        public Player(TextWriter output) { this.output = output; }
+
+        /// <summary>Builds scene "UI", as the player started with it.</summary>
+        public void Start()
+        {
+            current = this;
+            Time.step = FrameTime;
+            Time.timeScale = 1;
+            SceneManager.sceneLoaded -= Scenes.Build;
+            SceneManager.sceneLoaded += Scenes.Build;
+            Application.quitting -= Quit;
+            Application.quitting += Quit;
+            SceneManager.Load("UI");
+            Frame();
+            Report();
+        }
+
+        private static void Quit() { if (current != null) current.HasQuit = true; }
+
+        /// <summary>Plays one command; false when it is not one of Commands.</summary>
+        public bool Run(string command)
+        {
+            string[] words = command.Trim().ToLowerInvariant().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0) return true;
+            KeyCode key;
+            float seconds;
+            if (keys.TryGetValue(words[0], out key) && words.Length == 1) Press(key);
+            else if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) Frames(seconds);
+            else if (words[0] == "quit" && words.Length == 1) HasQuit = true;
+            else return false;
+            Report();
+            return true;
+        }
+
+        /// <summary>A key goes down for one frame and comes up the next; then half a second runs.</summary>
+        private void Press(KeyCode key)
+        {
+            Input.SetKey(key, true);
+            Frame();
+            Input.SetKey(key, false);
+            Frame();
+            Frames(0.5f);
+        }
+
+        private void Frames(float seconds)
+        {
+            int count = (int)Math.Round(seconds / FrameTime);
+            for (int i = 0; i < count && !HasQuit; i++) Frame();
+        }
+
+        private void Frame()
+        {
+            if (!HasQuit) PlayerLoop.RunFrame();
+        }
+
+        /// <summary>Prints what the screen shows that changed: the scene, panels, labels and sprites.</summary>
+        public List<string> Report()
+        {
+            List<string> lines = new List<string>();
+            string scene = SceneManager.GetActiveScene().name;
+            if (scene != sceneName)
+            {
+                sceneName = scene;
+                screen.Clear();
+                toggled.Clear();
+                lines.Add("scene " + scene);
+            }
+            Dictionary<string, string> now = new Dictionary<string, string>();
+            foreach (GameObject root in PlayerLoop.Roots()) Look(root.transform, root.name, now);
+            foreach (KeyValuePair<string, string> item in now)
+            {
+                string before;
+                bool seen = screen.TryGetValue(item.Key, out before);
+                if (seen && before == item.Value) continue;
+                string path = item.Key.Substring(2);
+                switch (item.Key[0])
+                {
+                    case 'p':
+                        if (seen || item.Value == "+") lines.Add(item.Value + " " + path);
+                        break;
+                    case 'l':
+                        lines.Add(path + ": " + item.Value);
+                        break;
+                    case 's':
+                        if (seen || (item.Value != "[on]" && item.Value != "[off]")) lines.Add(path + " " + item.Value);
+                        break;
+                }
+            }
+            screen.Clear();
+            foreach (KeyValuePair<string, string> item in now) screen[item.Key] = item.Value;
+            foreach (string line in lines) output.WriteLine(line);
+            output.Flush();
+            return lines;
+        }
+
+        private void Look(Transform t, string path, Dictionary<string, string> now)
+        {
+            GameObject g = t.gameObject;
+            if (!g.activeSelf || g.name.StartsWith("Panel")) toggled.Add(g);
+            bool visible = g.activeInHierarchy;
+            if (toggled.Contains(g)) now["p:" + path] = visible ? "+" : "-";
+            if (!visible && g.transform.parent != null && !g.transform.parent.gameObject.activeInHierarchy) return;
+            if (visible)
+            {
+                UILabel label = Find<UILabel>(g);
+                if (label != null && label.enabled && !string.IsNullOrEmpty(label.text)) now["l:" + path] = label.text;
+                UISprite sprite = Find<UISprite>(g);
+                if (sprite != null) now["s:" + path] = !sprite.enabled ? "[off]" : (sprite.spriteName == "" ? "[on]" : "[" + sprite.spriteName + "]");
+            }
+            for (int i = 0; i < t.childCount; i++)
+            {
+                Transform child = t.GetChild(i);
+                Look(child, path + "/" + child.gameObject.name, now);
+            }
+        }
+
+        private static T Find<T>(GameObject g) where T : Component
+        {
+            T found;
+            return g.TryGetComponent(out found) ? found : null;
+        }
+    }
+}
