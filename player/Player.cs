@@ -112,7 +112,7 @@ namespace GamePlayer
                         if (seen || item.Value == "+") lines.Add(item.Value + " " + path);
                         break;
                     case 'l':
-                        lines.Add(path + ": " + item.Value);
+                        lines.Add(path + ": " + item.Value.Replace("\r", "").Replace("\n", "\\n"));
                         break;
                     case 's':
                         if (seen || (item.Value != "[on]" && item.Value != "[off]")) lines.Add(path + " " + item.Value);

@@ -53,9 +53,10 @@ namespace GamePlayer
             int[] rows = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 11, 12, 13, 14, 15 };
             for (int i = 0; i < rows.Length; i++)
                 Add(ui, "PanelHuoDong/chengjiu/Scroll View/Grid/task" + rows[i] + "/num", typeof(ChengJiuNumNow)).GetComponent<ChengJiuNumNow>().labelType = (ChengJiuNumNow.LabelType)i;
-            // The lists start scrolled to their first rows.
-            ui.transform.Find("PanelHuoDong/renwu/Scroll View/Grid").localPosition = new Vector3(-300, 22, 0);
-            ui.transform.Find("PanelHuoDong/chengjiu/Scroll View/Grid").localPosition = new Vector3(-300, 130, 0);
+            // The task and achievement lists, scrolled to their first rows, with the points the
+            // cursor stops at lying on the rows in view.
+            ScrollList(ui, "PanelHuoDong/renwu/Scroll View", 5, 77, 22, 3);
+            ScrollList(ui, "PanelHuoDong/chengjiu/Scroll View", 15, 86, 130, 4);
             Panel(ui, "PanelZhuanPan", typeof(ZhuanPanMenu), typeof(ZhuanPanItemUI));
             Panel(ui, "PanelStore", typeof(StoreMenu), typeof(StoreItemUI));
             Panel(ui, "PanelGuiZu", typeof(VipMenu), typeof(VipItemUI));
@@ -102,6 +103,19 @@ namespace GamePlayer
             }
             ConfirmKey(ui);
             ui.SetActive(true);
+        }
+
+        private static void ScrollList(GameObject ui, string path, int rows, float spacing, float top, int points)
+        {
+            Transform view = ui.transform.Find(path);
+            view.Find("Grid").localPosition = new Vector3(-300, top, 0);
+            for (int n = 1; n <= rows; n++)
+            {
+                view.Find("Grid/task" + n).localPosition = new Vector3(0, -spacing * (n - 1), 0);
+                view.Find("Grid/task" + n + "/btn_lingqu").localPosition = new Vector3(400, 0, 0);
+            }
+            for (int k = 1; k <= points; k++)
+                view.Find("btn_point" + k).localPosition = new Vector3(100, top - spacing * (k - 1), 0);
         }
 
         // Return clicks PanelSelect/select/click, as the scene's NGUI key binding did.

@@ -70,7 +70,7 @@ public class ChengJiuNumNow : MonoBehaviour {
                 nowNumLabel.text = "[b](" + (UIValue.GetInstance().GetJieSuoMax() - 1) + "/30)";
                 break;
             case LabelType.maoxian1:
-                nowNumLabel.text = "[b](" + UIValue.GetInstance().GetShengCunAllNum() + "/7)";
+                nowNumLabel.text = "[b](" + UIValue.GetInstance().GetShengCunAllNum() + "/1)";
                 break;
             case LabelType.maoxian2:
                 nowNumLabel.text = "[b](" + UIValue.GetInstance().GetShengCunAllNum() + "/10)";

@@ -180,7 +180,8 @@ public class InItAll : MonoBehaviour {
             || LinshiName == UIValue.GetInstance().NpcID()[7]
             || LinshiName == UIValue.GetInstance().NpcID()[3]
             || LinshiName == UIValue.GetInstance().NpcID()[8]
-            || LinshiName == UIValue.GetInstance().NpcID()[4])
+            || LinshiName == UIValue.GetInstance().NpcID()[4]
+            || LinshiName == UIValue.GetInstance().NpcID()[9])
         {
             GetName();
         }

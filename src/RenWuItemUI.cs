@@ -420,19 +420,19 @@ public class RenWuItemUI : MonoBehaviour
         {
             UIManager._instance.GongnengObj.GetComponent<GongNengitemUI>().ShowLeft(false);
             UIManager._instance.GongnengObj.GetComponent<GongNengitemUI>().ShowRight(true);
-            UIManager._instance.XuanguanGrid.transform.position = new Vector3(0, 0, 0);
+            UIManager._instance.XuanguanGrid.transform.localPosition = new Vector3(0, 0, 0);
         }
         else if (UIValue.GetInstance().GetJieSuoMax() <= 20)
         {
             UIManager._instance.GongnengObj.GetComponent<GongNengitemUI>().ShowLeft(true);
             UIManager._instance.GongnengObj.GetComponent<GongNengitemUI>().ShowRight(true);
-            UIManager._instance.XuanguanGrid.transform.position = new Vector3(-1280, 0, 0);
+            UIManager._instance.XuanguanGrid.transform.localPosition = new Vector3(-1280, 0, 0);
         }
         else if (UIValue.GetInstance().GetJieSuoMax() <= 30)
         {
             UIManager._instance.GongnengObj.GetComponent<GongNengitemUI>().ShowLeft(true);
             UIManager._instance.GongnengObj.GetComponent<GongNengitemUI>().ShowRight(false);
-            UIManager._instance.XuanguanGrid.transform.position = new Vector3(-2560, 0, 0);
+            UIManager._instance.XuanguanGrid.transform.localPosition = new Vector3(-2560, 0, 0);
         }
     }
 
@@ -566,6 +566,7 @@ public class RenWuItemUI : MonoBehaviour
             // The chest is marked claimed before candy is added, so repeated clicks reach the
             // "already claimed" notice instead of paying out again.
             UIValue.GetInstance().WriteTaskBox1(2);
+            UIManager._instance.toHuoDeMenuType = UIType.RenWu;
             UIManager._instance.ShowHuoDe(new string[] { "糖果" }, new string[] { "x1000" });
             UIValue.GetInstance().WriteTangGuoNum(1000);
             // Redrawing right after the claim stops this chest's pulse and shows its check mark
@@ -588,6 +589,7 @@ public class RenWuItemUI : MonoBehaviour
         else if (UIValue.GetInstance().GetTaskBox2() == 1)
         {
             UIValue.GetInstance().WriteTaskBox2(2);
+            UIManager._instance.toHuoDeMenuType = UIType.RenWu;
             UIManager._instance.ShowHuoDe(new string[] { "糖果" }, new string[] { "x2000" });
             UIValue.GetInstance().WriteTangGuoNum(2000);
             ShowBoxAndSlider();
@@ -608,6 +610,7 @@ public class RenWuItemUI : MonoBehaviour
         else if (UIValue.GetInstance().GetTaskBox3() == 1)
         {
             UIValue.GetInstance().WriteTaskBox3(2);
+            UIManager._instance.toHuoDeMenuType = UIType.RenWu;
             UIManager._instance.ShowHuoDe(new string[] { "糖果" }, new string[] { "x5000" });
             UIValue.GetInstance().WriteTangGuoNum(5000);
             ShowBoxAndSlider();
@@ -630,6 +633,7 @@ public class RenWuItemUI : MonoBehaviour
             UIValue.GetInstance().WriteTaskBox4(2);
             // The label and value arrays are parallel, so each name must sit at the same index as
             // its count.
+            UIManager._instance.toHuoDeMenuType = UIType.RenWu;
             UIManager._instance.ShowHuoDe(new string[] { "糖果", "加时器" }, new string[] { "x5000", "x3" });
             UIValue.GetInstance().WriteTangGuoNum(5000);
             UIValue.GetInstance().WriteJiaShiqiNum(3);
@@ -650,6 +654,7 @@ public class RenWuItemUI : MonoBehaviour
         else if (UIValue.GetInstance().GetTaskBox5() == 1)
         {
             UIValue.GetInstance().WriteTaskBox5(2);
+            UIManager._instance.toHuoDeMenuType = UIType.RenWu;
             UIManager._instance.ShowHuoDe(new string[] { "糖果", "变身卡" }, new string[] { "x10000", "x5" });
             UIValue.GetInstance().WriteTangGuoNum(10000);
             UIValue.GetInstance().WriteBianshenKaNum(5);

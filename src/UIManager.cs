@@ -148,14 +148,13 @@ public partial class UIManager : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+        // Achievements unlocked here must be counted before the red-dot flags are set.
+        PanDuanChengjiu();
+
         // The red-dot flags are stored in UIValue and must be set before any panel reads them.
         ShowQiandaoRed();
         ShowRenwuRed();
         ShowChengJiuRed();
-
-        // Runs after the red-dot checks, so achievements unlocked here light up the dot on the
-        // next call to ShowChengJiuRed, not on this load.
-        PanDuanChengjiu();
 	}
 	
 	// Update is called once per frame

@@ -348,13 +348,11 @@ public class ZhuanPanItemUI : MonoBehaviour
         {
             // After 10 spins without a jackpot the next one is a guaranteed jackpot.
             OneJiPin();
-            return;
         }
         //普通奖励的可能性随不中次数减少
-        int _num = UnityEngine.Random.Range (1, 101);
         // Integer division: jackpot odds grow with the counter, e.g. 0 gives a 95 limit (5%
         // jackpot), 9 gives 91 (9%).
-        if (_num <= 95-(UIValue.GetInstance().GetZhuanPanAllNum()/2))
+        else if (UnityEngine.Random.Range (1, 101) <= 95-(UIValue.GetInstance().GetZhuanPanAllNum()/2))
         {
             OnePutong();
         }

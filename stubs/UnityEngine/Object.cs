@@ -249,7 +249,8 @@ namespace UnityEngine
         internal static Vector3 NextPlace()
         {
             made++;
-            return new Vector3((made * 37) % 1009 + made * 0.001f, (made * 53) % 997 + 0.5f, 0);
+            // Whole numbers, so that a world position set and read back stays exact.
+            return new Vector3((made * 7919) % 10007, (made * 104729) % 10009, 0);
         }
 
         public string Path()

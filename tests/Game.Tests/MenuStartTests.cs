@@ -25,6 +25,23 @@ namespace Game.Tests
             }
         }
 
+        private class Draws : System.Random
+        {
+            private readonly System.Collections.Generic.Queue<int> next;
+            public Draws(params int[] values) { next = new System.Collections.Generic.Queue<int>(values); }
+            public override int Next(int min, int max) { return next.Count > 0 ? next.Dequeue() : min; }
+        }
+
+        [Fact]
+        public void NewPlayerIdIsDrawnAgainWhenItIsTheLastNpcs()
+        {
+            int lastNpc = UIValue.GetInstance().NpcID()[9];
+            using (Session s = new Session(b => UnityEngine.Random.Source = new Draws(lastNpc, 123456)))
+            {
+                Assert.Equal(123456, s.Saved(3));
+            }
+        }
+
         [Fact]
         public void NewDayResetsTasksAndAddsTwoSpinsForVip()
         {
