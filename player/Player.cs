@@ -100,6 +100,7 @@ namespace GamePlayer
             }
             Dictionary<string, string> now = new Dictionary<string, string>();
             foreach (GameObject root in PlayerLoop.Roots()) Look(root.transform, root.name, now);
+            Board(now);
             foreach (KeyValuePair<string, string> item in now)
             {
                 string before;
@@ -113,6 +114,9 @@ namespace GamePlayer
                         break;
                     case 'l':
                         lines.Add(path + ": " + item.Value.Replace("\r", "").Replace("\n", "\\n"));
+                        break;
+                    case 'b':
+                        lines.Add(path + " " + item.Value);
                         break;
                     case 's':
                         if (seen || (item.Value != "[on]" && item.Value != "[off]")) lines.Add(path + " " + item.Value);
@@ -144,6 +148,36 @@ namespace GamePlayer
             {
                 Transform child = t.GetChild(i);
                 Look(child, path + "/" + child.gameObject.name, now);
+            }
+        }
+
+        // The board, a line a row, top row first (odd rows sit half a cell to the right): a-d the
+        // sweets, R row, O bomb, Z bullet, @ the baby, . an empty cell, * ice under it; the frame
+        // is in brackets.
+        private static void Board(Dictionary<string, string> now)
+        {
+            GameObject root = GameObject.Find("GameController");
+            GameController board;
+            if (root == null || !root.TryGetComponent(out board) || board.sweetBgList == null) return;
+            for (int row = board.rowNum - 1; row >= 0; row--)
+            {
+                System.Text.StringBuilder line = new System.Text.StringBuilder(row % 2 == 1 ? " " : "");
+                for (int col = 0; col < board.lineNum; col++)
+                {
+                    GameObject cell = (GameObject)((System.Collections.ArrayList)board.sweetBgList[col])[row];
+                    bool framed = GameManager.GetInstance().SelectKuangRowID == row && GameManager.GetInstance().SelectKuangLineID == col;
+                    string mark = " ? ";
+                    if (!cell.activeSelf) mark = "   ";
+                    else
+                    {
+                        Transform sweet = cell.transform.Find("GameSweet(Clone)");
+                        int type = sweet == null ? -1 : sweet.GetComponent<GameSweet>().gemstoneType;
+                        char c = type < 0 ? '.' : type < 4 ? (char)('a' + type) : type == 4 ? 'R' : type == 5 ? 'O' : type == 6 ? 'Z' : '@';
+                        mark = (framed ? "[" : " ") + c + (framed ? "]" : cell.GetComponent<SweetBg>().IceLv > 0 ? "*" : " ");
+                    }
+                    line.Append(mark);
+                }
+                now["b:board " + row] = line.ToString().TrimEnd();
             }
         }
 

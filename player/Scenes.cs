@@ -80,9 +80,15 @@ namespace GamePlayer
         {
             Root("Main Camera", typeof(Camera), typeof(AudioSource), typeof(BuyWithMoney));
             Root("SbyPort", typeof(SbyPort));
+            Root("GameController", typeof(GameController));
+            Root("BackGround", typeof(BackGround));
             GameObject ui = Root("UI Root");
             ui.SetActive(false);
             Add(ui, "", typeof(AudioSource), typeof(GameUIManager));
+            Add(ui, "PanelGame", typeof(GameMenu));
+            // GameMenu shows the one its mode uses.
+            Panel(ui, "PanelGame/LevelBg", typeof(LevelMenu));
+            Panel(ui, "PanelGame/maoxianBg", typeof(MaoXianMenu));
             Panel(ui, "PanelStart", typeof(GameStartMenu));
             Panel(ui, "PanelStop", typeof(StopMenu));
             Panel(ui, "PanelOver", typeof(OverMenu));

@@ -129,10 +129,9 @@ public class LevelMenu : MonoBehaviour {
 		}
 		scoreNow.text = "[b]"+scoreShow;			
 		
-		// The counters and the end check run only during start or game. Once JieShuPanDuan sets
-		// waitForOver, the waitForOver branch below takes over the labels instead.
-		if(GameUIManager._instance.gameType == GameUIManager.GameType.game
-				|| GameUIManager._instance.gameType == GameUIManager.GameType.start){
+		// The counters and the end check run only during game (Start fills the labels once). Once
+		// JieShuPanDuan sets waitForOver, the waitForOver branch below takes over the labels instead.
+		if(GameUIManager._instance.gameType == GameUIManager.GameType.game){
 			Change();
 			JieShuPanDuan();
 		}
@@ -352,8 +351,8 @@ public class LevelMenu : MonoBehaviour {
 				// limit here.
 				return;
 			}
-			// jishitime advances at real speed only while the level is in start or game, because
-			// Change is called only then.
+			// jishitime advances at real speed only while the level is in game, because Change is
+			// called only then.
 			jishitime += Time.deltaTime;
 			// Formats the remaining time as minutes and seconds with a leading zero on minutes.
 			// For example, 125.4 seconds shows as 02:05, and 75 shows as 01:15.
