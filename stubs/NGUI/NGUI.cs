@@ -42,10 +42,15 @@ public class UISlider : UIWidget
     public float value { get { return mValue; } set { mValue = Mathf.Clamp01(value); } }
 }
 
+// Plays its frames once (half a second at 30 frames a second) each time it is enabled.
 public class UISpriteAnimation : MonoBehaviour
 {
     public int framesPerSecond = 30;
-    public bool isPlaying { get { return enabled; } }
+    private int frames = 15;
+    private float elapsed;
+    public bool isPlaying { get { return enabled && elapsed * framesPerSecond < frames; } }
+    void OnEnable() { elapsed = 0; }
+    void Update() { elapsed += Time.deltaTime; }
 }
 
 public class EventDelegate

@@ -23,7 +23,7 @@ public class iTween : MonoBehaviour
     {
         elapsed += Time.deltaTime;
         float f = time <= 0 ? 1 : Mathf.Clamp01(elapsed / time);
-        Vector3 now = start + (target - start) * f;
+        Vector3 now = f >= 1 ? target : start + (target - start) * f;
         if (rotate) transform.localEulerAngles = now; else transform.position = now;
         if (f >= 1) Destroy(this);
     }
