@@ -6,12 +6,9 @@ using UnityEngine;
 public abstract class UITweener : MonoBehaviour
 {
     public float duration = 1f;
-    public float delay;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
     private float factor;
     private bool forward = true;
-
-    public float tweenFactor { get { return factor; } }
 
     protected abstract void OnUpdate(float f);
 

@@ -39,13 +39,13 @@ namespace UnityEngine
             return c;
         }
 
+        public static void print(object message) { Debug.Log(message); }
+
         public void StopAllCoroutines()
         {
             foreach (Coroutine c in routines) c.done = true;
             routines.Clear();
         }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class YieldInstruction { }
@@ -110,8 +110,6 @@ namespace UnityEngine
         private static readonly List<Object> toDestroy = new List<Object>();
         private static readonly List<Action> posted = new List<Action>();
         private static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
-
-        public static int frameCount;
 
         /// <summary>Runs an action at the start of the next frame, as a message from outside the engine.</summary>
         public static void Post(Action action) { posted.Add(action); }
@@ -226,7 +224,6 @@ namespace UnityEngine
             toDestroy.Clear();
             SceneManagement.SceneManager.LoadPending();
             Time.Advance();
-            frameCount++;
         }
 
         private static void StepRoutines(bool endOfFrame)

@@ -192,7 +192,6 @@ namespace UnityEngine
             }
         }
         public Vector3 localEulerAngles { get; set; }
-        public Quaternion rotation { get; set; }
 
         // Setting the parent keeps the world position, as in Unity.
         public Transform parent
@@ -251,11 +250,6 @@ namespace UnityEngine
             made++;
             // Whole numbers, so that a world position set and read back stays exact.
             return new Vector3((made * 7919) % 10007, (made * 104729) % 10009, 0);
-        }
-
-        public string Path()
-        {
-            return mParent == null ? gameObject.name : mParent.Path() + "/" + gameObject.name;
         }
     }
 }

@@ -47,7 +47,6 @@ namespace UnityEngine
 
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-        public static bool GetKey(KeyCode key) { return held.Contains(key); }
     }
 
     public static class SleepTimeout { public const int NeverSleep = -1; }
@@ -115,10 +114,10 @@ namespace UnityEngine
             int v;
             return Values.TryGetValue(key, out v) ? v : defaultValue;
         }
-        public static void SetInt(string key, int value) { Values[key] = value; Save(); }
+        public static void SetInt(string key, int value) { Values[key] = value; Write(); }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
-        public static void Save()
+        public static void DeleteAll() { Values.Clear(); Write(); }
+        private static void Write()
         {
             List<string> lines = new List<string>();
             foreach (KeyValuePair<string, int> kv in Values) lines.Add(kv.Key + "=" + kv.Value);
