@@ -10,8 +10,8 @@ namespace UnityEngine
         /// <summary>The message that answers a pay: cancelPay unless a test sets it.</summary>
         public static string PayAnswer = "cancelPay";
 
-        /// <summary>The name of the script whose object takes the answer.</summary>
-        public static string Receiver = "SbyPort";
+        // The script whose object takes the answer.
+        private const string Receiver = "SbyPort";
 
         public void Call(string method, params object[] args)
         {
