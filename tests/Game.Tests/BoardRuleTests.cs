@@ -92,6 +92,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void BulletSweetShootsSweetsThatClearWhereTheyLand()
+        {
+            using (Session s = Playing(3))
+            {
+                GameController board = Paint(new[] { 4, 2, GameController.BulletType });
+                s.Run("left", "enter", "wait 1");
+                // 10 for the bullet sweet; each bullet that found a sweet cleared it for 10 more.
+                Assert.InRange(GameManager.GetInstance().NowScore, 20, 40);
+                Assert.Contains(SoundManager.GetInstance().GameClip[15], s.Get<AudioSource>("UI Root").played);
+                Assert.False(board.IsStartDown);
+                Assert.True(board.IsCanEat);
+            }
+        }
+
+        [Fact]
         public void AdventureStarsMoveOnWithTheScoreAndStagesReset()
         {
             Session s = new Session(b => { b.Save(80, 4); b.Save(1, DateTime.Now.DayOfYear); b.Save(8, 1); });
