@@ -3,7 +3,6 @@
 // missing T: that is how the objects a scene file held come into being here.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -45,7 +44,6 @@ namespace UnityEngine
     }
 
     public class HideInInspector : Attribute { }
-    public class SerializeField : Attribute { }
     public class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
     public class ExecuteInEditMode : Attribute { }
     public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
@@ -144,15 +142,7 @@ namespace UnityEngine
             foreach (Transform child in source.transform.children.ToArray())
                 CloneTree(child.gameObject, copy.transform);
             foreach (Component c in source.components)
-            {
-                if (c is Transform) continue;
-                Component added = copy.AddComponent(c.GetType());
-                // Inspector values (numbers, strings, enums) go with the copy.
-                for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
-                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if (f.FieldType.IsPrimitive || f.FieldType.IsEnum || f.FieldType == typeof(string))
-                            if (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null) f.SetValue(added, f.GetValue(c));
-            }
+                if (!(c is Transform)) copy.AddComponent(c.GetType());
             return copy;
         }
     }
