@@ -121,10 +121,7 @@ public class GameController : MonoBehaviour
                 {
                     sweetBg.ShowIce(false);
                 }
-                if (value != 0)
-                {
-                    CreatSweet(bg, row, line, Random.Range(0, 4));
-                }
+                CreatSweet(bg, row, line, Random.Range(0, 4));
                 lineList.Add(bg);
             }
             sweetBgList.Add(lineList);
@@ -171,21 +168,29 @@ public class GameController : MonoBehaviour
     }
 
     /// <summary>
-    /// 这个格子上的糖果, 没有时为 null
+    /// 这个格子上的糖果 (隐藏的格子也有), 没有时为 null
     /// </summary>
     public GameSweet GetGemstone(int _row, int _line)
     {
-        GameObject bg = GetBg(_row, _line);
-        if (bg == null)
+        if (_row < 0 || _row >= rowNum || _line < 0 || _line >= lineNum)
         {
             return null;
         }
+        GameObject bg = (sweetBgList[_line] as ArrayList)[_row] as GameObject;
         Transform sweet = bg.transform.Find("GameSweet(Clone)");
         if (sweet == null)
         {
             return null;
         }
         return sweet.GetComponent<GameSweet>();
+    }
+
+    /// <summary>
+    /// 显示着的格子上的糖果, 没有时为 null
+    /// </summary>
+    private GameSweet GetShowGemstone(int _row, int _line)
+    {
+        return GetBg(_row, _line) == null ? null : GetGemstone(_row, _line);
     }
 
     /// <summary>
@@ -238,7 +243,7 @@ public class GameController : MonoBehaviour
                 GameUIManager._instance.PlaySoundElse(16);
                 for (int line = 0; line < lineNum; line++)
                 {
-                    AddDes(desList, GetGemstone(_sweet.rowIndex, line));
+                    AddDes(desList, GetShowGemstone(_sweet.rowIndex, line));
                 }
                 break;
             case BombType:
@@ -246,7 +251,7 @@ public class GameController : MonoBehaviour
                 AddDes(desList, _sweet);
                 foreach (int[] pos in Neighbours(_sweet.rowIndex, _sweet.lineIndex))
                 {
-                    AddDes(desList, GetGemstone(pos[0], pos[1]));
+                    AddDes(desList, GetShowGemstone(pos[0], pos[1]));
                 }
                 break;
             case BulletType:
@@ -292,7 +297,7 @@ public class GameController : MonoBehaviour
             GameSweet now = open.Dequeue();
             foreach (int[] pos in Neighbours(now.rowIndex, now.lineIndex))
             {
-                GameSweet next = GetGemstone(pos[0], pos[1]);
+                GameSweet next = GetShowGemstone(pos[0], pos[1]);
                 if (next != null && next.gemstoneType == _first.gemstoneType && !_list.Contains(next))
                 {
                     _list.Add(next);
@@ -343,7 +348,7 @@ public class GameController : MonoBehaviour
         {
             int row = Random.Range(0, rowNum);
             int line = Random.Range(0, lineNum);
-            GameSweet target = GetGemstone(row, line);
+            GameSweet target = GetShowGemstone(row, line);
             if (target == null || target.gemstoneType >= RowType)
             {
                 continue;
@@ -362,7 +367,7 @@ public class GameController : MonoBehaviour
     {
         zdFlyNum--;
         List<GameSweet> list = new List<GameSweet>();
-        AddDes(list, GetGemstone(_rowNum, _lineNum));
+        AddDes(list, GetShowGemstone(_rowNum, _lineNum));
         DesSweets(list, true);
         IsStartDown = true;
     }
@@ -374,7 +379,7 @@ public class GameController : MonoBehaviour
     {
         for (int i = 0; i < 100; i++)
         {
-            GameSweet sweet = GetGemstone(Random.Range(0, rowNum), Random.Range(0, lineNum));
+            GameSweet sweet = GetShowGemstone(Random.Range(0, rowNum), Random.Range(0, lineNum));
             if (sweet != null && sweet.gemstoneType < RowType)
             {
                 sweet.gemstoneType = BombType;
@@ -386,7 +391,7 @@ public class GameController : MonoBehaviour
     }
 
     /// <summary>
-    /// 自爆后补充糖果
+    /// 补充糖果; 结算时每次自爆一颗炸弹, 直到没有炸弹
     /// </summary>
     IEnumerator Fall()
     {
@@ -395,16 +400,13 @@ public class GameController : MonoBehaviour
         if (!isHaveSelfBaozha && selfBaoZhaList.Count > 0)
         {
             GameUIManager._instance.PlaySoundElse(18);
+            GameSweet bomb = selfBaoZhaList[0];
             List<GameSweet> desList = new List<GameSweet>();
-            foreach (GameSweet bomb in selfBaoZhaList.ToArray())
+            AddDes(desList, bomb);
+            foreach (int[] pos in Neighbours(bomb.rowIndex, bomb.lineIndex))
             {
-                AddDes(desList, bomb);
-                foreach (int[] pos in Neighbours(bomb.rowIndex, bomb.lineIndex))
-                {
-                    AddDes(desList, GetGemstone(pos[0], pos[1]));
-                }
+                AddDes(desList, GetShowGemstone(pos[0], pos[1]));
             }
-            selfBaoZhaList.Clear();
             DesSweets(desList, true);
             yield return new WaitForSeconds(0.4f);
         }
@@ -419,7 +421,7 @@ public class GameController : MonoBehaviour
                 }
             }
         }
-        IsStartDown = false;
+        IsStartDown = !isHaveSelfBaozha && selfBaoZhaList.Count > 0;
         IsCanEat = true;
         isFalling = false;
     }

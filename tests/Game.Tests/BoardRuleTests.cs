@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -103,6 +104,49 @@ namespace Game.Tests
                 Assert.Contains(SoundManager.GetInstance().GameClip[15], s.Get<AudioSource>("UI Root").played);
                 Assert.False(board.IsStartDown);
                 Assert.True(board.IsCanEat);
+            }
+        }
+
+        [Fact]
+        public void BonusBombsGoOffOneAfterAnotherEachScoredAsItsOwnGroup()
+        {
+            using (Session s = Playing(5))
+            {
+                GameManager game = GameManager.GetInstance();
+                game.NowScore = game.MuBiaoArrays()[4, 0];
+                game.HaveUseTakeNum = game.TakeAllNum()[4] - 4;
+                s.Run("left", "enter");
+                int won = game.NowScore;
+                var sounds = s.Get<AudioSource>("UI Root").played;
+                int heard = sounds.Count;
+                s.Run("wait 8");
+                // Three steps left: three bombs, each going off with at most its six neighbours.
+                Assert.Equal(3, sounds.Skip(heard).Count(c => c == SoundManager.GetInstance().GameClip[18]));
+                Assert.InRange(game.NowScore - won, 3 * 10, 3 * 10 * 7 * 7);
+                Assert.Contains("+ UI Root/PanelOver", s.Output);
+            }
+        }
+
+        // Hands out the lowest value for the first picks: row 0, line 0, a corner with no cell.
+        private class CornerFirst : System.Random
+        {
+            private int low = 2;
+            public CornerFirst() : base(7) { }
+            public override int Next(int min, int max) { return low-- > 0 ? min : base.Next(min, max); }
+        }
+
+        [Fact]
+        public void TransformCardPassesOverCellsTheMapHides()
+        {
+            Session s = new Session(b => { b.Save(80, 3); b.Save(1, DateTime.Now.DayOfYear); b.Save(6, 2); b.Save(7, 2); });
+            using (s)
+            {
+                s.ToHub();
+                s.Run("enter", "wait 6", "left", "down", "enter", "wait 1", "right", "enter", "esc", "wait 4");
+                Assert.True(GameManager.GetInstance().IsUseBianshenka);
+                UnityEngine.Random.Source = new CornerFirst();
+                s.Run("wait 21");
+                Assert.Equal(0, s.Saved(7));
             }
         }
 
