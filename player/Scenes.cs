@@ -31,8 +31,6 @@ namespace GamePlayer
             Add(ui, "", typeof(AudioSource), typeof(UIManager), typeof(InItAll));
             Panel(ui, "PanelLogo", typeof(Logo));
             Panel(ui, "PanelStart", typeof(StartMenu), typeof(StartItemUI));
-            // Sound starts on, so the music button's "off" mark starts hidden.
-            ui.transform.Find("PanelStart/btnAll/btn_Music/close").GetComponent<UISprite>().enabled = false;
             Panel(ui, "PanelGongNeng", typeof(GongNengMenu), typeof(GongNengitemUI));
             Add(ui, "PanelGongNeng/TextureBg/btn_say", typeof(SayMenu));
             Panel(ui, "PanelGongNeng/TextureBg/btn_say/sayBg");

@@ -155,7 +155,7 @@ public class LevelMenu : MonoBehaviour {
 					jishitime += Time.deltaTime*50;
 					if(((GameManager.GetInstance().TimeAllNum()[GameManager.GetInstance().NowLevel-1]
 						+ GameManager.GetInstance().DaojuAddTime - jishitime)%60)>=10){
-						takeNum.text = "[b]"+(int)((GameManager.GetInstance().TimeAllNum()[GameManager.GetInstance().NowLevel-1]
+						takeNum.text = "[b]0"+(int)((GameManager.GetInstance().TimeAllNum()[GameManager.GetInstance().NowLevel-1]
 						+ GameManager.GetInstance().DaojuAddTime - jishitime)/60)+":"
 								+(int)((GameManager.GetInstance().TimeAllNum()[GameManager.GetInstance().NowLevel-1]
 						+ GameManager.GetInstance().DaojuAddTime - jishitime)%60);

@@ -233,6 +233,7 @@ public class QianDaoMenu : MonoBehaviour {
         {
             UIValue.GetInstance().WriteChengJiuState3(1); 
         }
+        UIManager._instance.ShowChengJiuRed();
     }
     /// <summary>
     /// Marks one calendar day of the month as signed. Days outside 1..31 fall to default and write

@@ -7,6 +7,7 @@ public class StartItemUI : MonoBehaviour {
     UISprite musicSprite;
 	void Start () {
         musicSprite = transform.Find("btnAll/btn_Music/close").GetComponent<UISprite>();
+        musicSprite.enabled = !UIValue.GetInstance().UseSound;
 	}
     /// <summary>
     /// The visible "close" sprite means sound is off, so hiding it turns sound on and showing it

@@ -162,7 +162,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TimedLevelClockWaitsForTheStartPanel()
+        public void TimedLevelClockWaitsForTheStartPanelAndDrainsInTheBonus()
         {
             using (Session s = ToGame(3))
             {
@@ -172,6 +172,10 @@ namespace Game.Tests
                 Play(s);
                 s.Run("wait 2");
                 Assert.Equal("[b]01:01", s.Label("LevelBg/bushuBg/num"));
+                // Won with a minute left: the bonus drains the clock, still shown as 00:SS.
+                GameManager.GetInstance().NowScore = GameManager.GetInstance().MuBiaoArrays()[2, 0];
+                s.Run("wait 0.2");
+                Assert.Matches(@"^\[b\]00:[1-5]\d$", s.Label("LevelBg/bushuBg/num"));
             }
         }
 

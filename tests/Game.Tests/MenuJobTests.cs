@@ -51,6 +51,7 @@ namespace Game.Tests
                 Assert.Equal(1, s.Saved(14 + DateTime.Now.Day));
                 Assert.Equal(1, s.Saved(62));
                 Assert.Contains("UI Root/PanelHuoDong/qiandao/btn_qiandao/Label: 已签到", signed);
+                Assert.Contains("UI Root/PanelHuoDong/btn_chengjiu/Sprite [on]", signed);
                 s.Run("wait 3");
                 var again = s.Run("up", "enter");
                 Assert.Contains(again, l => l.EndsWith("tishiLabel: 明天再来哦"));

@@ -108,6 +108,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void MusicMarkShowsSoundOffAfterALevel()
+        {
+            using (Session s = new Session(b => { b.Save(80, 2); b.Save(11, DateTime.Now.DayOfYear); }))
+            {
+                s.ToStartScreen();
+                s.Run("right", "enter", "left", "enter", "wait 1", "enter", "wait 6", "esc", "wait 4", "esc", "down", "enter", "wait 6");
+                Assert.Equal(UIManager.UIType.GongNeng, UIManager._instance.NowUIType);
+                s.Run("esc", "wait 1");
+                Assert.True(s.Get<UISprite>("UI Root/PanelStart/btnAll/btn_Music/close").enabled);
+                Assert.Contains("UI Root/PanelStart/btnAll/btn_Music/close [off]", s.Run("right", "enter"));
+                Assert.True(UIValue.GetInstance().UseSound);
+            }
+        }
+
+        [Fact]
         public void HelpShowsVersionAndGoesBack()
         {
             using (Session s = new Session())
