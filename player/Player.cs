@@ -27,6 +27,10 @@ namespace GamePlayer
         private readonly TextWriter output;
         private readonly Dictionary<string, string> screen = new Dictionary<string, string>();
         private readonly HashSet<GameObject> toggled = new HashSet<GameObject>();
+        private readonly HashSet<GameObject> shown = new HashSet<GameObject>();
+        private readonly Dictionary<string, GameObject> panels = new Dictionary<string, GameObject>();
+        private readonly Dictionary<AudioSource, int> heard = new Dictionary<AudioSource, int>();
+        private readonly List<string> sounds = new List<string>();
         private string sceneName;
 
         public bool HasQuit { get; private set; }
@@ -96,6 +100,9 @@ namespace GamePlayer
                 sceneName = scene;
                 screen.Clear();
                 toggled.Clear();
+                shown.Clear();
+                panels.Clear();
+                heard.Clear();
                 lines.Add("scene " + scene);
             }
             Dictionary<string, string> now = new Dictionary<string, string>();
@@ -119,10 +126,23 @@ namespace GamePlayer
                         lines.Add(path + " " + item.Value);
                         break;
                     case 's':
-                        if (seen || (item.Value != "[on]" && item.Value != "[off]")) lines.Add(path + " " + item.Value);
+                        if (seen || item.Value != "[on]") lines.Add(path + " " + item.Value);
+                        break;
+                    case 'c':
+                        if (seen || item.Value != White) lines.Add(path + " colour " + item.Value);
                         break;
                 }
             }
+            // A panel that was shown and is gone (destroyed) is hidden.
+            foreach (KeyValuePair<string, GameObject> panel in new List<KeyValuePair<string, GameObject>>(panels))
+            {
+                if (panel.Value != null) continue;
+                string before;
+                if (!now.ContainsKey(panel.Key) && screen.TryGetValue(panel.Key, out before) && before == "+") lines.Add("- " + panel.Key.Substring(2));
+                panels.Remove(panel.Key);
+            }
+            lines.AddRange(sounds);
+            sounds.Clear();
             screen.Clear();
             foreach (KeyValuePair<string, string> item in now) screen[item.Key] = item.Value;
             foreach (string line in lines) output.WriteLine(line);
@@ -133,9 +153,20 @@ namespace GamePlayer
         private void Look(Transform t, string path, Dictionary<string, string> now)
         {
             GameObject g = t.gameObject;
-            if (!g.activeSelf || g.name.StartsWith("Panel")) toggled.Add(g);
+            // An object seen shown before it is first seen hidden was shown.
+            if ((!g.activeSelf || g.name.StartsWith("Panel")) && toggled.Add(g) && shown.Contains(g)) screen["p:" + path] = "+";
             bool visible = g.activeInHierarchy;
-            if (toggled.Contains(g)) now["p:" + path] = visible ? "+" : "-";
+            if (visible) shown.Add(g);
+            if (toggled.Contains(g)) { now["p:" + path] = visible ? "+" : "-"; panels["p:" + path] = g; }
+            // Each clip a source played since the last report.
+            AudioSource source = Find<AudioSource>(g);
+            if (source != null)
+            {
+                int count;
+                heard.TryGetValue(source, out count);
+                for (int i = count; i < source.played.Count; i++) sounds.Add("sound " + path + " " + source.played[i].name);
+                heard[source] = source.played.Count;
+            }
             if (!visible && g.transform.parent != null && !g.transform.parent.gameObject.activeInHierarchy) return;
             if (visible)
             {
@@ -143,6 +174,8 @@ namespace GamePlayer
                 if (label != null && label.enabled && !string.IsNullOrEmpty(label.text)) now["l:" + path] = label.text;
                 UISprite sprite = Find<UISprite>(g);
                 if (sprite != null) now["s:" + path] = !sprite.enabled ? "[off]" : (sprite.spriteName == "" ? "[on]" : "[" + sprite.spriteName + "]");
+                UIWidget widget = sprite != null && sprite.enabled ? sprite : label != null && label.enabled ? label : null;
+                if (widget != null) now["c:" + path] = Colour(widget.color);
             }
             for (int i = 0; i < t.childCount; i++)
             {
@@ -179,6 +212,13 @@ namespace GamePlayer
                 }
                 now["b:board " + row] = line.ToString().TrimEnd();
             }
+        }
+
+        private const string White = "1.00,1.00,1.00";
+
+        private static string Colour(Color c)
+        {
+            return string.Format(CultureInfo.InvariantCulture, "{0:0.00},{1:0.00},{2:0.00}", c.r, c.g, c.b);
         }
 
         private static T Find<T>(GameObject g) where T : Component

@@ -35,6 +35,8 @@ namespace GamePlayer
             Add(ui, "PanelGongNeng/TextureBg/btn_say", typeof(SayMenu));
             Panel(ui, "PanelGongNeng/TextureBg/btn_say/sayBg");
             Add(ui, "PanelGongNeng/TextureBg/paihangbang", typeof(PaiHangBangMenu), typeof(PaihangBangItemUI));
+            // The leaderboard's backdrop shows only with the leaderboard.
+            ui.transform.Find("PanelGongNeng/TextureBg/PiahangbangBg").GetComponent<UISprite>().enabled = false;
             Add(ui, "PanelGongNeng/TextureBg/tangguoNum", typeof(Token));
             Add(ui, "PanelGongNeng/TextureBg/quanNum", typeof(Token)).GetComponent<Token>().tokenType = Token.TokenType.ruchangquan;
             for (int level = 1; level <= 30; level++)
@@ -43,6 +45,9 @@ namespace GamePlayer
                 Add(ui, path, typeof(LevelStar)).GetComponent<LevelStar>().levelType = (LevelStar.LevelType)(level - 1);
             }
             Panel(ui, "PanelLibao", typeof(LiBaoMenu), typeof(LiBaoItemUI));
+            // One pack shows at a time; the first is the one shown.
+            Panel(ui, "PanelLibao/blackBg/guizulibao");
+            Panel(ui, "PanelLibao/blackBg/chaozhilibao");
             Panel(ui, "PanelHuoDong", typeof(HuoDongMenu));
             Add(ui, "PanelHuoDong/qiandao", typeof(QianDaoMenu), typeof(QiandaoItemUI));
             Add(ui, "PanelHuoDong/renwu", typeof(RenWuMenu), typeof(RenWuItemUI));
@@ -125,7 +130,7 @@ namespace GamePlayer
         // Return clicks PanelSelect/select/click, as the scene's NGUI key binding did.
         private static void ConfirmKey(GameObject ui)
         {
-            Add(ui, "PanelSelect/select/click", typeof(KeyBinding));
+            Add(ui, "PanelSelect/select/click", typeof(UIKeyBinding));
         }
 
         private static GameObject Root(string name, params Type[] scripts)
@@ -148,15 +153,6 @@ namespace GamePlayer
             // GetComponent adds what the object lacks.
             foreach (Type t in scripts) g.GetComponent(t);
             return g;
-        }
-    }
-
-    /// <summary>The NGUI key binding: Return, when it comes up, clicks this object.</summary>
-    public class KeyBinding : MonoBehaviour
-    {
-        void Update()
-        {
-            if (Input.GetKeyUp(KeyCode.Return)) PlayerLoop.SendMessage(gameObject, "OnClick");
         }
     }
 }

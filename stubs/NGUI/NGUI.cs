@@ -45,10 +45,8 @@ public class UISlider : UIWidget
 // Plays its frames once (half a second at 30 frames a second) each time it is enabled.
 public class UISpriteAnimation : MonoBehaviour
 {
-    public int framesPerSecond = 30;
-    private int frames = 15;
     private float elapsed;
-    public bool isPlaying { get { return enabled && elapsed * framesPerSecond < frames; } }
+    public bool isPlaying { get { return enabled && elapsed < 0.5f; } }
     void OnEnable() { elapsed = 0; }
     void Update() { elapsed += Time.deltaTime; }
 }
@@ -92,5 +90,14 @@ public static class NGUITools
         go.transform.localPosition = Vector3.zero;
         go.transform.localScale = Vector3.one;
         return go;
+    }
+}
+
+// NGUI's key binding, as the scene set it on the confirm object: Return, when it comes up, clicks it.
+public class UIKeyBinding : MonoBehaviour
+{
+    void Update()
+    {
+        if (Input.GetKeyUp(KeyCode.Return)) PlayerLoop.SendMessage(gameObject, "OnClick");
     }
 }

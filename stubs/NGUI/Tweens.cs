@@ -1,11 +1,10 @@
-// Stand-in for NGUI's tweens (not NGUI's code): from/to, play forward or back over a duration
-// (NGUI's default, 1 s), and the callback set with SetOnFinished, run when a play ends.
+// Stand-in for NGUI's tweens (not NGUI's code): from/to, play forward or back over NGUI's
+// default duration, 1 s, and the callback set with SetOnFinished, run when a play ends.
 using System.Collections.Generic;
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-    public float duration = 1f;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
     private float factor;
     private bool forward = true;
@@ -36,7 +35,7 @@ public abstract class UITweener : MonoBehaviour
     // An enabled tween plays; at its end it turns itself off and runs onFinished.
     void Update()
     {
-        float d = duration <= 0 ? 1 : Time.deltaTime / duration;
+        float d = Time.deltaTime;
         factor = forward ? Mathf.Clamp01(factor + d) : Mathf.Clamp01(factor - d);
         OnUpdate(factor);
         if ((forward && factor >= 1) || (!forward && factor <= 0))

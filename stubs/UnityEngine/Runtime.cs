@@ -19,7 +19,7 @@ namespace UnityEngine
     // Unity's numbers.
     public enum KeyCode
     {
-        None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32,
+        None = 0, Return = 13, Escape = 27,
         A = 97, Delete = 127,
         UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276,
         JoystickButton0 = 330, Joystick1Button0 = 350,
@@ -217,6 +217,10 @@ namespace UnityEngine
             if (!isActiveAndEnabled) return;
             played.Add(oneShot);
         }
+
+        // As in Unity: a source that is switched off stops; switched on, it plays its clip if set to.
+        void OnEnable() { if (playOnAwake && clip != null) Play(); }
+        void OnDisable() { isPlaying = false; }
     }
 
     public class SpriteRenderer : Behaviour

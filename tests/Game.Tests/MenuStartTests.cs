@@ -99,11 +99,13 @@ namespace Game.Tests
 
                 Assert.Contains("UI Root/PanelStart/btnAll/btn_Music/close [on]", s.Run("right", "enter"));
                 Assert.False(UIValue.GetInstance().UseSound);
-                Assert.False(music.enabled);
+                Assert.False(music.isPlaying);
                 Assert.False(s.Get<AudioSource>("UI Root").enabled);
-                Assert.Contains("UI Root/PanelStart/btnAll/btn_Music/close [off]", s.Run("enter"));
+                var on = s.Run("enter");
+                Assert.Contains("UI Root/PanelStart/btnAll/btn_Music/close [off]", on);
                 Assert.True(UIValue.GetInstance().UseSound);
-                Assert.True(music.enabled);
+                Assert.Contains("sound Main Camera ui_UI", on);
+                Assert.True(music.isPlaying);
             }
         }
 
@@ -166,10 +168,10 @@ namespace Game.Tests
                 string grid = "UI Root/PanelGongNeng/TextureBg/xunaguan/";
                 // The hub opens on the page of the last unlocked level; level 13 is locked and grey.
                 Assert.Equal(-1280, s.Get<Transform>(grid.TrimEnd('/')).localPosition.x);
-                Assert.Equal(Color.gray, s.Get<UISprite>(grid + "XuanguanBg2/bg1/btn_Level13").color);
-                Assert.Equal(Color.white, s.Get<UISprite>(grid + "XuanguanBg2/bg1/btn_Level12").color);
-                Assert.True(s.Get<UISprite>(grid + "XuanguanBg1/bg1/btn_Level1/star3").enabled);
-                Assert.False(s.Get<UISprite>(grid + "XuanguanBg1/bg1/btn_Level1/star4").enabled);
+                Assert.Contains(grid + "XuanguanBg2/bg1/btn_Level13 colour 0.50,0.50,0.50", hub);
+                Assert.DoesNotContain(hub, l => l.StartsWith(grid + "XuanguanBg2/bg1/btn_Level12 colour"));
+                Assert.Contains(grid + "XuanguanBg1/bg1/btn_Level1/star4 [off]", hub);
+                Assert.DoesNotContain(grid + "XuanguanBg1/bg1/btn_Level1/star3 [off]", hub);
                 Assert.Contains(s.Run("wait 3"), l => l.StartsWith("+ UI Root/PanelGongNeng/TextureBg/btn_say/sayBg"));
             }
         }
