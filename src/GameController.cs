@@ -153,14 +153,25 @@ public class GameController : MonoBehaviour
         return sweet;
     }
 
+    /// <summary>
+    /// 格子, 在棋盘外时为 null
+    /// </summary>
     private GameObject GetBg(int _row, int _line)
     {
         if (_row < 0 || _row >= rowNum || _line < 0 || _line >= lineNum)
         {
             return null;
         }
-        GameObject bg = (sweetBgList[_line] as ArrayList)[_row] as GameObject;
-        if (!bg.activeSelf || MapValue(_row, _line) == 0)
+        return (sweetBgList[_line] as ArrayList)[_row] as GameObject;
+    }
+
+    /// <summary>
+    /// 显示着的格子, 隐藏的格子为 null
+    /// </summary>
+    private GameObject GetShowBg(int _row, int _line)
+    {
+        GameObject bg = GetBg(_row, _line);
+        if (bg == null || !bg.activeSelf || MapValue(_row, _line) == 0)
         {
             return null;
         }
@@ -172,11 +183,11 @@ public class GameController : MonoBehaviour
     /// </summary>
     public GameSweet GetGemstone(int _row, int _line)
     {
-        if (_row < 0 || _row >= rowNum || _line < 0 || _line >= lineNum)
+        GameObject bg = GetBg(_row, _line);
+        if (bg == null)
         {
             return null;
         }
-        GameObject bg = (sweetBgList[_line] as ArrayList)[_row] as GameObject;
         Transform sweet = bg.transform.Find("GameSweet(Clone)");
         if (sweet == null)
         {
@@ -190,7 +201,7 @@ public class GameController : MonoBehaviour
     /// </summary>
     private GameSweet GetShowGemstone(int _row, int _line)
     {
-        return GetBg(_row, _line) == null ? null : GetGemstone(_row, _line);
+        return GetShowBg(_row, _line) == null ? null : GetGemstone(_row, _line);
     }
 
     /// <summary>
@@ -414,7 +425,7 @@ public class GameController : MonoBehaviour
         {
             for (int row = 0; row < rowNum; row++)
             {
-                GameObject bg = GetBg(row, line);
+                GameObject bg = GetShowBg(row, line);
                 if (bg != null && bg.transform.Find("GameSweet(Clone)") == null)
                 {
                     CreatSweet(bg, row, line, Random.Range(0, 4));

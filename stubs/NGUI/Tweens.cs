@@ -5,7 +5,7 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-    public List<EventDelegate> onFinished = new List<EventDelegate>();
+    private readonly List<EventDelegate> onFinished = new List<EventDelegate>();
     private float factor;
     private bool forward = true;
 
