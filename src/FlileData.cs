@@ -182,6 +182,7 @@ public class FlileData
     }
     public void InItDataFile()
     {
+        zidian.Clear();
         InItData();
     }
 

@@ -170,6 +170,7 @@ public class GameMenu : MonoBehaviour
 					
 					if (xianzhi > 1000)
 					{
+						xianzhi = 0;
 						return;
 					}
 					
@@ -182,6 +183,7 @@ public class GameMenu : MonoBehaviour
 				
 				if (xianzhi > 1000)
 				{
+					xianzhi = 0;
 					return;
 				}
 				

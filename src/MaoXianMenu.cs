@@ -180,30 +180,34 @@ public class MaoXianMenu : MonoBehaviour {
 
     /// <summary>
     /// Lights the star only after the fly-in delay, so the slot changes when the moving star
-    /// reaches it.
+    /// reaches it, and not when a new stage has cleared the stars meanwhile.
     /// </summary>
     IEnumerator moveStar1(float _time)
     {
         yield return new WaitForSeconds(_time);
-        star1.spriteName = "star1";
+        if (GameManager.GetInstance().MaoXianStarNum >= 1)
+            star1.spriteName = "star1";
     }
 
     IEnumerator moveStar2(float _time)
     {
         yield return new WaitForSeconds(_time);
-        star2.spriteName = "star1";
+        if (GameManager.GetInstance().MaoXianStarNum >= 2)
+            star2.spriteName = "star1";
     }
 
     IEnumerator moveStar3(float _time)
     {
         yield return new WaitForSeconds(_time);
-        star3.spriteName = "star1";
+        if (GameManager.GetInstance().MaoXianStarNum >= 3)
+            star3.spriteName = "star1";
     }
 
     IEnumerator moveStar4(float _time)
     {
         yield return new WaitForSeconds(_time);
-        star4.spriteName = "star1";
+        if (GameManager.GetInstance().MaoXianStarNum >= 4)
+            star4.spriteName = "star1";
     }
 
     GameObject CreatStarObj()

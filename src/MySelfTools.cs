@@ -61,7 +61,7 @@ public class MySelfTools
     /// <param name="_spriteArray">图片数组</param>
     /// <param name="_isLoop">是否循环</param>
     /// <param name="_spriteRenderer">精灵组件</param>
-    void PlayFrame(float _rate, Sprite[] _spriteArray, bool _isLoop, SpriteRenderer _spriteRenderer,float _timer,int _nowFrame)
+    void PlayFrame(float _rate, Sprite[] _spriteArray, bool _isLoop, SpriteRenderer _spriteRenderer,ref float _timer,ref int _nowFrame)
     {
         _timer += Time.deltaTime;
         if (_timer >= _rate)

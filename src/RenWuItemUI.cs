@@ -204,6 +204,7 @@ public class RenWuItemUI : MonoBehaviour
     {
         InItAllTask();
         ShowBoxAndSlider();
+        ShowHuoYueNum();
         isNeedShuaxin = true;
     }
 
@@ -681,8 +682,6 @@ public class RenWuItemUI : MonoBehaviour
         UIValue.GetInstance().WriteTaskHuoYue(UIValue.GetInstance().GetTaskHuoYue() + _huoyueNum);
         isNeedShuaxin = true;
         ShowBoxAndSlider();
-        // The score label is refreshed only here and in Awake. OnEnable redraws the bar but not
-        // the number.
         ShowHuoYueNum();
         UIManager._instance.ShowRenwuRed();
     }
