@@ -91,7 +91,7 @@ namespace GamePlayer
         }
 
         /// <summary>Prints what the screen shows that changed: the scene, panels, labels and sprites.</summary>
-        public List<string> Report()
+        private void Report()
         {
             List<string> lines = new List<string>();
             string scene = SceneManager.GetActiveScene().name;
@@ -147,7 +147,6 @@ namespace GamePlayer
             foreach (KeyValuePair<string, string> item in now) screen[item.Key] = item.Value;
             foreach (string line in lines) output.WriteLine(line);
             output.Flush();
-            return lines;
         }
 
         private void Look(Transform t, string path, Dictionary<string, string> now)

@@ -259,11 +259,7 @@ public class GameController : MonoBehaviour
                 break;
             case BombType:
                 GameUIManager._instance.PlaySoundElse(18);
-                AddDes(desList, _sweet);
-                foreach (int[] pos in Neighbours(_sweet.rowIndex, _sweet.lineIndex))
-                {
-                    AddDes(desList, GetShowGemstone(pos[0], pos[1]));
-                }
+                AddBomb(desList, _sweet);
                 break;
             case BulletType:
                 AddDes(desList, _sweet);
@@ -292,6 +288,18 @@ public class GameController : MonoBehaviour
         if (_sweet != null && _sweet.gemstoneType != BabyType && !_list.Contains(_sweet))
         {
             _list.Add(_sweet);
+        }
+    }
+
+    /// <summary>
+    /// 炸弹与它周围显示着的糖果
+    /// </summary>
+    private void AddBomb(List<GameSweet> _list, GameSweet _bomb)
+    {
+        AddDes(_list, _bomb);
+        foreach (int[] pos in Neighbours(_bomb.rowIndex, _bomb.lineIndex))
+        {
+            AddDes(_list, GetShowGemstone(pos[0], pos[1]));
         }
     }
 
@@ -411,13 +419,8 @@ public class GameController : MonoBehaviour
         if (!isHaveSelfBaozha && selfBaoZhaList.Count > 0)
         {
             GameUIManager._instance.PlaySoundElse(18);
-            GameSweet bomb = selfBaoZhaList[0];
             List<GameSweet> desList = new List<GameSweet>();
-            AddDes(desList, bomb);
-            foreach (int[] pos in Neighbours(bomb.rowIndex, bomb.lineIndex))
-            {
-                AddDes(desList, GetShowGemstone(pos[0], pos[1]));
-            }
+            AddBomb(desList, selfBaoZhaList[0]);
             DesSweets(desList, true);
             yield return new WaitForSeconds(0.4f);
         }

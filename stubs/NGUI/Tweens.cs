@@ -20,7 +20,7 @@ public abstract class UITweener : MonoBehaviour
     public void PlayForward() { Play(true); }
     public void PlayReverse() { Play(false); }
 
-    public void Play(bool isForward)
+    private void Play(bool isForward)
     {
         forward = isForward;
         enabled = true;

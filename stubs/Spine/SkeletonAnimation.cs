@@ -8,7 +8,6 @@ namespace Spine
     public class TrackEntry
     {
         public string Animation;
-        public bool Loop;
     }
 
     public class AnimationState
@@ -18,14 +17,14 @@ namespace Spine
 
         public TrackEntry SetAnimation(int trackIndex, string animationName, bool loop)
         {
-            TrackEntry e = new TrackEntry { Animation = animationName, Loop = loop };
+            TrackEntry e = new TrackEntry { Animation = animationName };
             Current[trackIndex] = e;
             return e;
         }
 
         public TrackEntry AddAnimation(int trackIndex, string animationName, bool loop, float delay)
         {
-            TrackEntry e = new TrackEntry { Animation = animationName, Loop = loop };
+            TrackEntry e = new TrackEntry { Animation = animationName };
             // Queued after what plays; it plays at once on an empty track.
             if (!Current.ContainsKey(trackIndex)) Current[trackIndex] = e;
             return e;
