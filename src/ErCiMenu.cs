@@ -122,19 +122,19 @@ public class ErCiMenu : MonoBehaviour
 				Close ();
 				UIManager._instance.NowUIType = UIType.Store;
 				break;
-			case 7://礼包
+			case Erci_Menu.Buy_LiBao1://礼包
 				UIManager._instance.buyWithMonenyID = 4;
 				buyWithMoneny.ClickBuyUI ();
 				Close ();
 				UIManager._instance.NowUIType = UIType.LiBao;
 				break;
-			case 8://礼包
+			case Erci_Menu.Buy_LiBao2://礼包
 				UIManager._instance.buyWithMonenyID = 5;
 				buyWithMoneny.ClickBuyUI ();
 				Close ();
 				UIManager._instance.NowUIType = UIType.LiBao;
 				break;
-			case 9://礼包
+			case Erci_Menu.Buy_LiBao3://礼包
 				UIManager._instance.buyWithMonenyID = 6;
 				buyWithMoneny.ClickBuyUI ();
 				Close ();
@@ -176,7 +176,7 @@ public class ErCiMenu : MonoBehaviour
 				Close ();
 				UIManager._instance.NowUIType = UIType.QianDao;
 				break;
-			case 16://退出
+			case Erci_Menu.CloseGame://退出
 				CloseGame ();
 				break;	
 			case 17://生存糖果
@@ -205,7 +205,7 @@ public class ErCiMenu : MonoBehaviour
 				Close ();
 				UIManager._instance.NowUIType = UIType.GongNeng;
 				break;
-			case 20://商城
+			case Erci_Menu.Buy_Vip://商城
 				UIManager._instance.buyWithMonenyID = 7;
 				buyWithMoneny.ClickBuyUI ();
 				Close ();
@@ -239,10 +239,10 @@ public class ErCiMenu : MonoBehaviour
 				Close ();
 				UIManager._instance.NowUIType = UIType.Store;
 				break;
-			case 7:
-			case 8:
-			case 9:
-			case 20:
+			case Erci_Menu.Buy_LiBao1:
+			case Erci_Menu.Buy_LiBao2:
+			case Erci_Menu.Buy_LiBao3:
+			case Erci_Menu.Buy_Vip:
 				Close ();
 				UIManager._instance.NowUIType = UIType.LiBao;
 				break;
@@ -261,7 +261,7 @@ public class ErCiMenu : MonoBehaviour
 				Close ();
 				UIManager._instance.NowUIType = UIType.QianDao;
 				break;
-			case 16:
+			case Erci_Menu.CloseGame:
 				Close ();
 				// Cancelling the quit prompt returns to the start screen.
 				UIManager._instance.NowUIType = UIType.Start;
