@@ -12,7 +12,7 @@ public class DaojuTX : MonoBehaviour
 	private bool isHaveChange = false;
 	private bool isHaveAdd = false;
 	private bool isHaveEnd = false;
-	 private bool isBool = false;
+	 private bool isHavePlaySound = false;
 
 	private Vector3 endPoint;//tx 0 time
 	private Vector2 endPoint2;//tx 1 
@@ -79,8 +79,8 @@ public class DaojuTX : MonoBehaviour
 		if (!tweensR.enabled) { tweensR.enabled = true; }
 		if (!anim.isPlaying)
 		{
-			if (!isBool) { 
-				isBool = true;
+			if (!isHavePlaySound) { 
+				isHavePlaySound = true;
 				GameUIManager._instance.PlaySoundElse(15);
 			}
 			// Covers half the remaining distance each frame; the target's z is 0.

@@ -40,18 +40,18 @@ public class LevelMenu : MonoBehaviour {
 	/// </summary>
 	private bool isChangeOver = false;
 	//结算判断是否已执行一次
-	private bool bool1 = false;
-	private bool bool2 = false;
-	private bool bool3 = false;
-	private bool bool4 = false;
-	private bool bool5 = false;
-	private bool bool6 = false;
-	private bool bool7 = false;
-	private bool bool8 = false;
-	private bool bool9 = false;
-	private bool bool10 = false;
-	private bool bool11 = false;
-	private bool bool12 = false;
+	private bool isOverTakeLeftWin = false;
+	private bool isOverTakeOutWin = false;
+	private bool isOverTakeOutLose = false;
+	private bool isOverTimeLeftWin = false;
+	private bool isOverTimeOutWin = false;
+	private bool isOverTimeOutLose = false;
+	private bool isOverIceTakeLeftWin = false;
+	private bool isOverIceTakeOutWin = false;
+	private bool isOverIceTakeOutLose = false;
+	private bool isOverIceTimeLeftWin = false;
+	private bool isOverIceTimeOutWin = false;
+	private bool isOverIceTimeOutLose = false;
 	
 	private bool boolShowTixing1 = false;	//是否显示1星tixing
 	private bool boolShowTixing2 = false;	//是否显示2星tixing
@@ -382,8 +382,8 @@ public class LevelMenu : MonoBehaviour {
 				if((GameManager.GetInstance().TakeAllNum()[GameManager.GetInstance().NowLevel-1] +
 						GameManager.GetInstance().DaojuAddBushu - GameManager.GetInstance().HaveUseTakeNum) > 0){
 					if(GameManager.GetInstance().NowScore>=GameManager.GetInstance().MuBiaoArrays()[GameManager.GetInstance().NowLevel-1,0]
-						&& !gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool1){
-						bool1 = true;
+						&& !gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverTakeLeftWin){
+						isOverTakeLeftWin = true;
 						// Setting waitForOver also stops Update from calling this method again.
 						GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 						StartCoroutine(ChangeSweet());
@@ -391,15 +391,15 @@ public class LevelMenu : MonoBehaviour {
 				}
 				else{
 					if(GameManager.GetInstance().NowScore>=GameManager.GetInstance().MuBiaoArrays()[GameManager.GetInstance().NowLevel-1,0]){
-						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool2){
-							bool2 = true;
+						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverTakeOutWin){
+							isOverTakeOutWin = true;
 							GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 							StartCoroutine(ChangeSweet());
 						}
 					}
 					else{
-						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool3){
-							bool3 = true;
+						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverTakeOutLose){
+							isOverTakeOutLose = true;
 							GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 							StartCoroutine(ChangeSweet());
 						}
@@ -410,23 +410,23 @@ public class LevelMenu : MonoBehaviour {
 				if(GameManager.GetInstance().TimeAllNum()[GameManager.GetInstance().NowLevel-1]
 					+ GameManager.GetInstance().DaojuAddTime - jishitime > 0){
 					if(GameManager.GetInstance().NowScore>=GameManager.GetInstance().MuBiaoArrays()[GameManager.GetInstance().NowLevel-1,0]
-						&& !gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool4){
-						bool4 = true;
+						&& !gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverTimeLeftWin){
+						isOverTimeLeftWin = true;
 						GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 						StartCoroutine(ChangeSweetTime());
 					}
 				}
 				else{
 					if(GameManager.GetInstance().NowScore>=GameManager.GetInstance().MuBiaoArrays()[GameManager.GetInstance().NowLevel-1,0]){
-						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool5){
-							bool5 = true;
+						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverTimeOutWin){
+							isOverTimeOutWin = true;
 							GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 							StartCoroutine(ChangeSweetTime());
 						}
 					}
 					else{
-						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool6){
-							bool6 = true;
+						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverTimeOutLose){
+							isOverTimeOutLose = true;
 							GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 							StartCoroutine(ChangeSweetTime());
 						}
@@ -440,8 +440,8 @@ public class LevelMenu : MonoBehaviour {
 					+ GameManager.GetInstance().DaojuAddBushu - GameManager.GetInstance().HaveUseTakeNum) > 0){
 					if(GameManager.GetInstance().NowScore>=GameManager.GetInstance().MuBiaoArrays()[GameManager.GetInstance().NowLevel-1,0]
 						&& GameManager.GetInstance().HaveDesIceNum>=GameManager.GetInstance().IceAllNum()[GameManager.GetInstance().NowLevel-1] &&
-						!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool7){
-						bool7 = true;
+						!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverIceTakeLeftWin){
+						isOverIceTakeLeftWin = true;
 						GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 						StartCoroutine(ChangeSweet());
 					}
@@ -449,15 +449,15 @@ public class LevelMenu : MonoBehaviour {
 				else{
 					if(GameManager.GetInstance().NowScore>=GameManager.GetInstance().MuBiaoArrays()[GameManager.GetInstance().NowLevel-1,0] &&
 							GameManager.GetInstance().HaveDesIceNum>=GameManager.GetInstance().IceAllNum()[GameManager.GetInstance().NowLevel-1]){
-						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool8){
-							bool8 = true;
+						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverIceTakeOutWin){
+							isOverIceTakeOutWin = true;
 							GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 							StartCoroutine(ChangeSweet());
 						}
 					}
 					else{
-						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool9){
-							bool9 = true;
+						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverIceTakeOutLose){
+							isOverIceTakeOutLose = true;
 							GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 							StartCoroutine(ChangeSweet());
 						}
@@ -469,8 +469,8 @@ public class LevelMenu : MonoBehaviour {
 					+ GameManager.GetInstance().DaojuAddTime - jishitime > 0){
 					if(GameManager.GetInstance().NowScore>=GameManager.GetInstance().MuBiaoArrays()[GameManager.GetInstance().NowLevel-1,0]&&
 						GameManager.GetInstance().HaveDesIceNum>=GameManager.GetInstance().IceAllNum()[GameManager.GetInstance().NowLevel-1]
-						&& !gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool10){
-						bool10 = true;
+						&& !gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverIceTimeLeftWin){
+						isOverIceTimeLeftWin = true;
 						GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 						StartCoroutine(ChangeSweetTime());
 					}
@@ -478,15 +478,15 @@ public class LevelMenu : MonoBehaviour {
 				else{
 					if(GameManager.GetInstance().NowScore>=GameManager.GetInstance().MuBiaoArrays()[GameManager.GetInstance().NowLevel-1,0] &&
 							GameManager.GetInstance().HaveDesIceNum>=GameManager.GetInstance().IceAllNum()[GameManager.GetInstance().NowLevel-1]){
-						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool11){
-							bool11 = true;
+						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverIceTimeOutWin){
+							isOverIceTimeOutWin = true;
 							GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 							StartCoroutine(ChangeSweetTime());
 						}
 					}
 					else{
-						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !bool12){
-							bool12 = true;
+						if(!gameController.IsStartDown && gameController.selfBaoZhaList.Count <= 1 && !isOverIceTimeOutLose){
+							isOverIceTimeOutLose = true;
 							GameUIManager._instance.gameType = GameUIManager.GameType.waitForOver;
 							StartCoroutine(ChangeSweetTime());
 						}
