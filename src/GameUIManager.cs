@@ -325,8 +325,7 @@ public class GameUIManager : MonoBehaviour
             // A VIP value of exactly 1 scales the added score by 1.3 and then truncates it. For
             // example, 17 becomes 22.1, which becomes 22. Other values only truncate the fraction,
             // so 17.9 becomes 17.
-            int thisScore = (int)(_addNum * 1.3f);
-            GameManager.GetInstance().NowScore += (int)thisScore;
+            GameManager.GetInstance().NowScore += (int)(_addNum * 1.3f);
         }
         else
         {

@@ -225,8 +225,7 @@ public class LevelMenu : MonoBehaviour {
 	
 	GameObject CreatStarObj(){
 		// The flying star is parented under this menu, so NGUI draws it in the same UI.
-		GameObject starObj = NGUITools.AddChild(gameObject,GameManager.GetInstance().StarObj);
-		return starObj;
+		return NGUITools.AddChild(gameObject,GameManager.GetInstance().StarObj);
 	}
 	
 	/// <summary>

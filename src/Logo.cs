@@ -22,7 +22,7 @@ public class Logo : MonoBehaviour {
         {
             isChange = true;
 
-            GameObject _animObj = (GameObject)Instantiate(UIValue.GetInstance().AnimObj, new Vector3(0, 0, 0), Quaternion.identity);
+            GameObject _animObj = Instantiate(UIValue.GetInstance().AnimObj, new Vector3(0, 0, 0), Quaternion.identity);
             // Parenting to the logo's parent keeps the intro under the same UI root, and the scale
             // is reset to one after reparenting.
             _animObj.transform.parent = gameObject.transform.parent;

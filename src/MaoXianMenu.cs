@@ -212,8 +212,7 @@ public class MaoXianMenu : MonoBehaviour {
 
     GameObject CreatStarObj()
     {
-        GameObject tempObj = NGUITools.AddChild(gameObject, GameManager.GetInstance().StarObj);
-        return tempObj;
+        return NGUITools.AddChild(gameObject, GameManager.GetInstance().StarObj);
     }
 
     /// <summary>

@@ -102,8 +102,7 @@ public class PlayerMove : MonoBehaviour {
 	private GameObject GetGemstone(int rowIndex, int columnIndex)
 	{
 		ArrayList sweetRow = gameController.sweetBgList[columnIndex] as ArrayList;
-		GameObject currSweetBar = sweetRow[rowIndex] as GameObject;
-		return currSweetBar;
+		return sweetRow[rowIndex] as GameObject;
 
 	}
 	private void SetSelectPosition()
@@ -112,8 +111,7 @@ public class PlayerMove : MonoBehaviour {
 	}
 	private GameSweet GetSelfGameSweet()
 	{
-		GameSweet sweet= transform.parent.GetComponent<GameSweet>();
-		return sweet;
+		return transform.parent.GetComponent<GameSweet>();
 	}
 	bool isMove = false;
 	// Update is called once per frame

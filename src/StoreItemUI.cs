@@ -74,7 +74,7 @@ public class StoreItemUI : MonoBehaviour {
         // Needs jiageArrays to have at most four entries, one per label.
         for (int i = 0; i < jiageArrays.Length; i++)
         {
-            jiageLabelArrays[i].text = "[b]" + jiageArrays[i] + "[/b]" + UIValue.GetInstance().Danwei + string.Empty;
+            jiageLabelArrays[i].text = "[b]" + jiageArrays[i] + "[/b]" + UIValue.GetInstance().Danwei;
         }
     }
 

@@ -32,11 +32,11 @@ public class Token : MonoBehaviour {
 	{
 		switch (tokenType) {
 		case TokenType.tangguo:
-			label.text = "[b]" + UIValue.GetInstance().GetTangGuoNum() + string.Empty;
+			label.text = "[b]" + UIValue.GetInstance().GetTangGuoNum();
 			startNum = UIValue.GetInstance().GetTangGuoNum();
 			break;
 		case TokenType.ruchangquan:
-			label.text = "[b]" + UIValue.GetInstance().GetRuchangquanNum() + string.Empty;
+			label.text = "[b]" + UIValue.GetInstance().GetRuchangquanNum();
 			startNum = UIValue.GetInstance().GetRuchangquanNum();
 			break;
 		default:

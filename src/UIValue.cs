@@ -283,8 +283,7 @@ public class UIValue  {
     /// </summary>
     public KeyCode SureKey()
     {
-        KeyCode key = (KeyCode)10;
-        return key;
+        return (KeyCode)10;
     }
 
     #region 属性
