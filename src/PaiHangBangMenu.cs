@@ -6,14 +6,14 @@ using UnityEngine;
 /// </summary>
 public class PaiHangBangMenu : MonoBehaviour
 {
-    private GameObject btnArrays;
+    private GameObject btnClose;
 	// Use this for initialization
 	void Start ()
     {
         InIt();
         InItEvent();
         // Hands the close button to the shared selector so it can be reached without a pointer.
-        UIManager._instance.Select.PaihangbangBtnArrays = btnArrays;
+        UIManager._instance.Select.PaihangbangBtn = btnClose;
 	}
 	
 	// Update is called once per frame
@@ -28,21 +28,21 @@ public class PaiHangBangMenu : MonoBehaviour
 	}
     void InIt()
     {
-        btnArrays = transform.Find("btn_close").gameObject;
+        btnClose = transform.Find("btn_close").gameObject;
     }
 
     void InItEvent()
     {
-        UIEventListener.Get(btnArrays).onClick = ClickClose;
+        UIEventListener.Get(btnClose).onClick = ClickClose;
     }
 
     void Click()
     {
         // When the selector frame sits on the close button, its click target is rewired to the
         // button's handler.
-        if (UIManager._instance.SelectObj.transform.position == btnArrays.transform.position)
+        if (UIManager._instance.SelectObj.transform.position == btnClose.transform.position)
         {
-            UIManager._instance.SelectObj.transform.Find("click").GetComponent<UIEventListener>().onClick = btnArrays.GetComponent<UIEventListener>().onClick;
+            UIManager._instance.SelectObj.transform.Find("click").GetComponent<UIEventListener>().onClick = btnClose.GetComponent<UIEventListener>().onClick;
         }
         if (Input.GetKeyUp(KeyCode.Escape))
         {

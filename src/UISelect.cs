@@ -58,10 +58,7 @@ public class UISelect : MonoBehaviour
     private GameObject[] pifuStoreBtnArrays;
     private GameObject[] pifuMessageBtnArrays;
     private GameObject[] storeBtnArrays;
-    /// <summary>
-    /// Despite the name, this holds a single button, not an array.
-    /// </summary>
-    private GameObject paihangbangBtnArrays;
+    private GameObject paihangbangBtn;
     private GameObject[] jiesuanBtnArrays;
     private GameObject[] vipBtnArrays;
     private GameObject overBtn;
@@ -124,10 +121,10 @@ public class UISelect : MonoBehaviour
         get { return storeBtnArrays; }
         set { storeBtnArrays = value; }
     }
-	public GameObject PaihangbangBtnArrays
+	public GameObject PaihangbangBtn
     {
-        get { return paihangbangBtnArrays; }
-        set { paihangbangBtnArrays = value; }
+        get { return paihangbangBtn; }
+        set { paihangbangBtn = value; }
     }
 	public GameObject[] JiesuanBtnArrays
     {
@@ -1197,9 +1194,9 @@ public class UISelect : MonoBehaviour
     /// </summary>
     void MoveForPaiHangBang()
     {
-		if (PaihangbangBtnArrays == null)
+		if (PaihangbangBtn == null)
             return;
-        mTra.position = PaihangbangBtnArrays.transform.position;
+        mTra.position = PaihangbangBtn.transform.position;
     }
 
 	
